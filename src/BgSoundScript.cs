@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class BgSoundScript : MonoBehaviour {
+    // Start is called before the first frame update
+    void Start() {
+        // Keeps this object, and the music it plays, alive across scene loads.
+        DontDestroyOnLoad(gameObject);
+    }
+
+    // Update is called once per frame
+    void Update() {
+
+    }
+}
