@@ -27,7 +27,7 @@ public class BatManger : MonoBehaviour
 	// Start is called before the first frame update
 	void Start()
 	{
-		TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.BOTTOM_LEFT);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BOTTOM_LEFT);
 		iTween.MoveTo(GameObject.Find("5s"), iTween.Hash("position", new Vector3(-2.79f, -1.45f, 0), "easetype", iTween.EaseType.linear, "Time", 1f, "islocal", true));
 		iTween.MoveTo(GameObject.Find("Glue-wali-rod"), iTween.Hash("position", new Vector3(-1.3f, 1.53f, 0), "easetype", iTween.EaseType.linear, "Time", 1f, "islocal", true));
 		// Enables the glue button after the one-second slide-in, so a tap cannot start gluing
@@ -188,7 +188,7 @@ public class BatManger : MonoBehaviour
 	public void waitfortime()
 	{
 		GameObject.Find("Score-board").GetComponent<Animator>().enabled = true;
-		TeldetixAli.ShowInterstitial();
+		DorbeVan.ShowInterstitial();
 		// Scene load is called right after the interstitial request, in the same frame.
 		UnityEngine.SceneManagement.SceneManager.LoadScene("8_Pack");
 	}

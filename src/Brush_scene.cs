@@ -14,7 +14,7 @@ public class Brush_scene : MonoBehaviour
 	// Start is called before the first frame update
 	void Start()
 	{
-		TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.BOTTOM_LEFT);
+		DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BOTTOM_LEFT);
 
 
 	}
@@ -139,7 +139,7 @@ public class Brush_scene : MonoBehaviour
 	void waitfortime()
 	{
 		GameObject.Find("Score-board").GetComponent<Animator>().enabled = true;
-		TeldetixAli.ShowInterstitial();
+		DorbeVan.ShowInterstitial();
 		SceneManager.LoadScene("5Making_scene");
 	}
 
