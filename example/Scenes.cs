@@ -12,6 +12,9 @@ public static partial class Scenes
     {
         Engine.RegisterScene("Main_Menu", MainMenu);
         Engine.RegisterScene("selection_Scene", Selection);
+        Engine.RegisterScene("Tree_Scene", Tree);
+        Engine.RegisterScene("3Machine_Scene", Machine);
+        Engine.RegisterScene("4Brush_Scene", Brush);
     }
 
     static GameObject Obj(string name, float x = 0, float y = 0, GameObject parent = null)

@@ -10,4 +10,7 @@ static class Play
     /// <summary>The line that `show NAME` printed, the last such.</summary>
     public static string Shown(this string[] lines, string name) => 
         lines.Last(l => l.StartsWith(name + " active pos=") || l.StartsWith(name + " inactive pos="));
+
+    /// <summary>What the last echo of the command was followed by.</summary>
+    public static string[] After(this string[] lines, string command) => lines[(Array.LastIndexOf(lines, "> " + command) + 1)..];
 }

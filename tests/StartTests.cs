@@ -34,7 +34,7 @@ public class StartTests
         Assert.StartsWith("bat-choice inactive", lines.Shown("bat-choice"));
         Assert.StartsWith("bat-choice (6) inactive", lines.Shown("bat-choice (6)"));
         Assert.Contains("sprite=on", lines.Shown("2"));
-        Assert.Equal(new[] { "ad: interstitial", "error: Scene 'Tree_Scene' couldn't be loaded because it has not been added to the build settings" }, lines.SkipWhile(l => l != "> wait 4").Skip(1).Take(2));
+        Assert.Equal(new[] { "ad: interstitial", "scene: Tree_Scene" }, lines.After("wait 4")[..2]);
     }
 
     [Fact]
