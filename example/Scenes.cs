@@ -15,6 +15,8 @@ public static partial class Scenes
         Engine.RegisterScene("Tree_Scene", Tree);
         Engine.RegisterScene("3Machine_Scene", Machine);
         Engine.RegisterScene("4Brush_Scene", Brush);
+        Engine.RegisterScene("5Making_scene", Making);
+        Engine.RegisterScene("6Last_Scene", Glue);
     }
 
     static GameObject Obj(string name, float x = 0, float y = 0, GameObject parent = null)

@@ -73,6 +73,6 @@ public class WorkTests
         Assert.Contains("anim=off", lines.Shown("Sui"));
         Assert.Contains("particles=off", lines.Shown("woodParticle"));
         Assert.Contains("pos=(3.45, 0.37, 0.00)", lines.Shown("Next-button"));
-        Assert.Equal(new[] { "ad: interstitial", "error: Scene '5Making_scene' couldn't be loaded because it has not been added to the build settings" }, lines.After("wait 4")[..2]);
+        Assert.Equal(new[] { "ad: interstitial", "scene: 5Making_scene" }, lines.After("wait 4")[..2]);
     }
 }
