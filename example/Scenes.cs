@@ -17,6 +17,10 @@ public static partial class Scenes
         Engine.RegisterScene("4Brush_Scene", Brush);
         Engine.RegisterScene("5Making_scene", Making);
         Engine.RegisterScene("6Last_Scene", Glue);
+        Engine.RegisterScene("7nextScene", Bat);
+        Engine.RegisterScene("8_Pack", Pack);
+        Engine.RegisterScene("Van_scene", Van);
+        Engine.RegisterScene("9EndScene", End);
     }
 
     static GameObject Obj(string name, float x = 0, float y = 0, GameObject parent = null)

@@ -53,6 +53,6 @@ public class CraftTests
         Assert.EndsWith("collider=on", lines.Shown("Wood-piece-3 (1)"));
         Assert.Contains("pos=(1.69, -2.50, 0.00)", lines.Shown("Next-button"));
         Assert.Equal(6, lines.Count(l => l == "log: gilo"));
-        Assert.Equal(new[] { "ad: interstitial", "error: Scene '7nextScene' couldn't be loaded because it has not been added to the build settings" }, lines.After("wait 4")[..2]);
+        Assert.Equal(new[] { "ad: interstitial", "scene: 7nextScene" }, lines.After("wait 4")[..2]);
     }
 }
