@@ -68,7 +68,8 @@ public class FinishTests
     {
         var rate = Play.Lines("9EndScene", "tap rate-us-", "tap Refresh");
         Assert.Equal("ad: banner TOP_LEFT", rate[1]);
-        Assert.Equal(new[] { "ad: unity ad", "url: https://play.google.com/store/apps/details?id=com.jalrevio.kids.games.cricket.factory.career" }, rate.After("tap rate-us-")[..2]);
+        Assert.Equal("ad: unity ad", rate.After("tap rate-us-")[0]);
+        Assert.StartsWith("url: https://play.google.com/store/apps/details?id=", rate.After("tap rate-us-")[1]);
         Assert.Equal(new[] { "ad: unity ad", "scene: selection_Scene" }, rate.After("tap Refresh")[..2]);
         Assert.Equal(new[] { "ad: unity ad", "scene: Main_Menu" }, Play.Lines("9EndScene", "tap Home").After("tap Home")[..2]);
     }

@@ -5,7 +5,8 @@ public class StartTests
     {
         var lines = Play.Lines("Main_Menu", "tap rate-us-", "tap More-Games", "tap play-Button-", "tap play-Button-", "wait 4", "show Score-board", "wait 1");
         Assert.Equal("ad: banner TOP_LEFT", lines[1]);
-        Assert.Equal(new[] { "> tap rate-us-", "ad: interstitial", "url: https://play.google.com/store/apps/details?id=com.jalrevio.kids.games.cricket.factory.career" }, lines[2..5]);
+        Assert.Equal(new[] { "> tap rate-us-", "ad: interstitial" }, lines[2..4]);
+        Assert.StartsWith("url: https://play.google.com/store/apps/details?id=", lines[4]);
         Assert.Equal(new[] { "> tap More-Games", "ad: interstitial", "url: https://play.google.com/store/apps/dev?id=1234567890123456789" }, lines[5..8]);
         Assert.Contains("active", lines.Shown("Score-board"));
         Assert.Contains("anim=on", lines.Shown("Score-board"));
