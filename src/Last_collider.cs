@@ -256,7 +256,7 @@ public class Last_collider : MonoBehaviour {
             yield return new WaitForSeconds(2f);
             iTween.MoveTo(GameObject.Find("rubber-bottle"), iTween.Hash("position", new Vector3(3.47f, -2.1f, 0f), "easetype", iTween.EaseType.linear, "Time", 1f, "islocal", true));
             yield return new WaitForSeconds(2f);
-            GameObject.Find("Wood-piece-3").GetComponent<SpriteRenderer>().enabled = true;
+            GameObject.Find("Wood-piece-3 (1)").GetComponent<SpriteRenderer>().enabled = true;
             iTween.RotateTo(GameObject.Find("rubber-bottle"), iTween.Hash("z", 0f, "easetype", iTween.EaseType.linear, "time", 0.9f));
             iTween.MoveTo(GameObject.Find("rubber-bottle"), iTween.Hash("position", new Vector3(-2.06f, -0.911736f, 0f), "easetype", iTween.EaseType.linear, "Time", 0.5f, "islocal", true));
 

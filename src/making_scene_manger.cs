@@ -79,7 +79,7 @@ public class making_scene_manger : MonoBehaviour
 
     public void NextScene()
     {
-        GameObject.Find("Next-button").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("Next-button1").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("1").GetComponent<SpriteRenderer>().enabled = false;
         GameObject.Find("5sn").GetComponent<SpriteRenderer>().enabled = true;
         scoreboard.SetActive(true);
